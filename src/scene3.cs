@@ -486,9 +486,9 @@ public class scene3 : MonoBehaviour {
 		Invoke("chek1",2.0f);
 		Invoke("chek2",3.0f);
 		
-		// Five children on "ba" means five items were caught in the basket; drag3 is removed so it
+		// Four children on "ba" means all four stars were caught in the basket; drag3 is removed so it
 		// can no longer be moved.
-		if(pg && GameObject.Find("ba").transform.childCount == 5) {
+		if(pg && GameObject.Find("ba").transform.childCount == 4) {
 			GameObject.Destroy(GameObject.Find("ba").GetComponent<drag3>());
 			iTween.MoveTo(GameObject.Find("ba"),iTween.Hash("x",-6.0f,"y",-3.2f,"time",0.5f, "easeType", iTween.EaseType.linear, "oncomplete", "" , "oncompletetarget" , this.gameObject));
 			GameManager.Instance.p23 = false;
@@ -544,7 +544,7 @@ public class scene3 : MonoBehaviour {
 	
 	public void step44() {
 		
-		// Slides "bg3" away with the same move Update uses once five items are caught, and leads
+		// Slides "bg3" away with the same move Update uses once four stars are caught, and leads
 		// into the same step45.
 		iTween.MoveTo(GameObject.Find("bg3"),iTween.Hash("x",-9.99f,"y",0f,"time",0.5f, "easeType", iTween.EaseType.linear, "oncomplete", "step45" , "oncompletetarget" , this.gameObject));
 	}
