@@ -8,7 +8,7 @@ using UnityEngine;
 /// frames, and feeds it the taps and drags read from its input, one command a line.
 /// </summary>
 public class play {
-	static void Main (string[] args) {
+	public static void Main (string[] args) {
 		if (!start(args[0], int.Parse(args[1]), int.Parse(args[2]), args.Length > 3 ? int.Parse(args[3]) : 0))
 			return;
 		string line;
