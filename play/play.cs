@@ -9,6 +9,10 @@ using UnityEngine;
 /// </summary>
 public class play {
 	public static void Main (string[] args) {
+		if (args.Length < 3) {
+			Console.WriteLine("usage: dotnet run --project play -- SCENE LV SHAPE [VS]");
+			return;
+		}
 		if (!start(args[0], int.Parse(args[1]), int.Parse(args[2]), args.Length > 3 ? int.Parse(args[3]) : 0))
 			return;
 		string line;
@@ -19,7 +23,7 @@ public class play {
 	/// <summary>
 	/// Sets the choices that the menu scenes make, then loads the scene and runs its first frame.
 	/// </summary>
-	public static bool start (string scene, int lv, int shape, int vs) {
+	static bool start (string scene, int lv, int shape, int vs) {
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		GameManager.Instance.lv = lv;
 		GameManager.Instance.shape = shape;
@@ -36,8 +40,9 @@ public class play {
 		GameObject named = word.Length > 1 ? GameObject.Find(word[1]) : null;
 		GameObject target = word.Length > 2 ? GameObject.Find(word[2]) : null;
 		tk2dButton button = named != null ? named.GetComponent<tk2dButton>() : null;
-		if (verb == "wait" && word.Length > 1)
-			return wait(float.Parse(word[1]));
+		float seconds;
+		if (verb == "wait" && word.Length > 1 && float.TryParse(word[1], out seconds))
+			return wait(seconds);
 		if (verb == "tap" && button != null) {
 			button.Press();
 			return wait(Engine.step);
@@ -107,7 +112,7 @@ public class play {
 	/// <summary>
 	/// Runs the frames for that much game time. A level asked for is loaded at the end of its frame.
 	/// </summary>
-	public static bool wait (float seconds) {
+	static bool wait (float seconds) {
 		for (double end = Engine.time + seconds - 1e-6; Engine.time < end; ) {
 			Engine.Frame();
 			if (Engine.level != null) {
