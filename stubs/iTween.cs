@@ -35,8 +35,8 @@ public class iTween : MonoBehaviour
 			tween.paused = true;
 	}
 
-	// A newer tween of the same kind replaces the older one; the same call again leaves the older one
-	// running, so that a call repeated every frame does not start over.
+	// A newer tween of the same kind replaces the older one; the same call again leaves the older one as
+	// it is, running or paused, so that a call repeated every frame does not start over.
 	static void Launch (GameObject target, string kind, Hashtable args)
 	{
 		foreach (iTween older in target.GetComponents<iTween>().Where(t => t.kind == kind))
