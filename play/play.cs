@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 
 /// <summary>
@@ -105,8 +106,8 @@ public class play {
 	}
 
 	static Type type (string name) {
-		return typeof(Engine).Assembly.GetType("UnityEngine." + name) ?? typeof(tk2dSprite).Assembly.GetType(name)
-			?? typeof(GameManager).Assembly.GetType(name);
+		Assembly stubs = typeof(Engine).Assembly;
+		return stubs.GetType("UnityEngine." + name) ?? stubs.GetType(name) ?? typeof(GameManager).Assembly.GetType(name);
 	}
 
 	/// <summary>
