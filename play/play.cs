@@ -52,10 +52,8 @@ public class play {
 			return drag(named, target);
 		if (verb == "show" && named != null)
 			show(named);
-		else if (verb == "prefs" && word.Length > 1)
-			Console.WriteLine(word[1] + " = " + PlayerPrefs.GetInt(word[1]));
 		else if (verb != "")
-			Console.WriteLine("not understood: " + line + " (tap NAME, drag NAME TARGET, wait SECONDS, show NAME, prefs KEY)");
+			Console.WriteLine("not understood: " + line + " (tap NAME, drag NAME TARGET, wait SECONDS, show NAME)");
 		return true;
 	}
 
