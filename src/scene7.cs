@@ -251,9 +251,8 @@ public class scene7 : MonoBehaviour
 		
 		}
 		
-		// Unlike steps 1 and 2, step 3 checks no flag, so every tap while i is 3 queues another
-		// step3 and with it another loadscene.
-		if (i == 3)
+		// p3 is set true only by step2 and cleared here, as p1 and p2 are for the steps before.
+		if ((i == 3)&&(GameManager.Instance.p3))
 		{
 			
 			
@@ -288,7 +287,7 @@ public class scene7 : MonoBehaviour
 		
 		}
 		
-		if (i == 3)
+		if ((i == 3)&&(GameManager.Instance.p3))
 		{
 			
 			
@@ -323,7 +322,7 @@ public class scene7 : MonoBehaviour
 		
 		}
 		
-		if (i == 3)
+		if ((i == 3)&&(GameManager.Instance.p3))
 		{
 			
 			
@@ -358,7 +357,7 @@ public class scene7 : MonoBehaviour
 		
 		}
 		
-		if (i == 3)
+		if ((i == 3)&&(GameManager.Instance.p3))
 		{
 			
 			

@@ -261,8 +261,8 @@ public class scene8 : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find ("c1"),iTween.Hash("x",-0.9119f,"y",-0.649f,"time",1f,"easeType",iTween.EaseType.easeOutElastic,
 		                                                    "oncomplete","","oncompletetarget",gameObject));
 		GameManager.Instance.p5 = true;
-		// Each button schedules last. last goes on only when both p5 and p6 are set, so whichever
-		// of the two is tapped second is the one that moves the scene forward.
+		// Each button schedules last. last goes on only when both p5 and p6 are set, and clears p5
+		// as it does, so only one of the two calls moves the scene forward.
 		Invoke("last",1f);
 	}
 	void btn_c2 () {
@@ -275,6 +275,7 @@ public class scene8 : MonoBehaviour {
 	}
 	void last () {
 		if (GameManager.Instance.p5 && GameManager.Instance.p6) {
+			GameManager.Instance.p5 = false;
 			Invoke("loadscene",1f);
 		}
 	}
@@ -381,27 +382,24 @@ public class scene8 : MonoBehaviour {
 		GameObject.Find ("3").GetComponent<tk2dButton>().enabled = true;
 	}
 	/// <summary>
-	/// i counts uses of the "2" button. On the first tap cal runs 0.1 seconds later, and this
-	/// second use is accepted only after ans has set p23.
+	/// i counts uses of the "2" button. On the first tap cal raises it, and this second use is
+	/// accepted only after ans has set p23.
 	/// </summary>
 	void two () {
 		
 		if (i == 1) {
 			
 			GameManager.Instance.v = 2;
-			// If a second tap on "2" comes before cal has raised i, it is handled as another first
-			// tap, and l goes up again.
-			Invoke("ans",0.1f);
 			GameObject.Find ("2nd").GetComponent<tk2dSprite>().color = new Color(1, 1, 1,0);
-			Invoke ("cal",0.1f);
-			// l is raised now, but ans reads it 0.1 seconds later. That way every digit tap lands
-			// in the slot that matches how many digits have been entered so far, from 1 to 4.
+			cal ();
+			// l is raised before ans reads it, so every digit tap lands in the slot that matches
+			// how many digits have been entered so far, from 1 to 4.
 			l++;
+			ans ();
 		}
 		
-		if (i == 2 && GameManager.Instance.p23) {
+		else if (i == 2 && GameManager.Instance.p23) {
 			GameManager.Instance.v = 2;
-			Invoke ("ans",0.1f);
 			GameObject.Find ("task").GetComponent<AudioSource>().Play ();
 			GameObject.Find ("apl_part").GetComponent<ParticleSystem>().Play ();
 			GameManager.Instance.p23 = false;
@@ -409,6 +407,7 @@ public class scene8 : MonoBehaviour {
 			GameObject.Find ("2").GetComponent<tk2dButton>().enabled = false;
 			iTween.Pause(GameObject.Find ("2"));
 			l++;
+			ans ();
 		}
 	}
 	void seven () {
@@ -419,7 +418,7 @@ public class scene8 : MonoBehaviour {
 		    GameObject.Find ("7").GetComponent<tk2dButton>().enabled = false;
 			iTween.Pause(GameObject.Find ("7"));
 		l++;
-		Invoke("ans",0.1f);
+		ans ();
 	}
 		void three () {
 			GameManager.Instance.v = 3;
@@ -429,7 +428,7 @@ public class scene8 : MonoBehaviour {
 			GameObject.Find ("3").GetComponent<tk2dButton>().enabled = false;
 			iTween.Pause(GameObject.Find ("3"));
 			l++;
-			Invoke("ans",0.1f);
+			ans ();
 	}
 		/// <summary>
 		/// Tapping the plus sign is the last step of the sum. It plays the same reward as the other

@@ -4,7 +4,8 @@ using Xunit;
 public class scene8Tests {
 	const string bagged = "wait 3.5\ntap laz\nwait 1.5\ndrag pack2 bag\nwait 0.5\n";
 	const string coins = bagged + "drag mo till\nwait 0.5\ntap c1\ntap c2\nwait 2.5\ntap next";
-	const string card = bagged + "wait 4.5\ndrag cd reader\nwait 1.5\ntap 2\nwait 0.5\n";
+	const string reader = bagged + "wait 4.5\ndrag cd reader\nwait 1.5\n";
+	const string card = reader + "tap 2\nwait 0.5\n";
 
 	static string text (string name) {
 		return GameObject.Find(name).GetComponent<tk2dTextMesh>().text;
@@ -39,5 +40,13 @@ public class scene8Tests {
 	public void threeAndSevenTakeOneTapEach () {
 		host.run("scene8 3 2 1", card + "tap 3\nwait 0.5\ntap 3\nwait 0.5\ntap 7\nwait 0.5\ntap 7\nwait 0.5");
 		Assert.Equal("237", text("count1") + text("count2") + text("count3") + text("count4"));
+	}
+
+	[Fact]
+	public void digitsTappedTogetherEachFillTheirOwnSlot () {
+		host.run("scene8 3 2 1", reader + "tap 2\ntap 2\nwait 0.5");
+		Assert.Equal("2", text("count1"));
+		host.run("scene8 3 2 1", card + "tap 3\ntap 7\nwait 0.5\ntap 2\nwait 0.5");
+		Assert.Equal("2372", text("count1") + text("count2") + text("count3") + text("count4"));
 	}
 }
