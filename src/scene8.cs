@@ -185,7 +185,7 @@ public class scene8 : MonoBehaviour {
 		GameObject.Find ("lite").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 		// Format gets no arguments here, so the literal "5" is shown as it is. The same holds for
 		// the digit strings built in ans.
-		count.text = string.Format("5", new object[] {});
+		count.text = string.Format("5");
 	}
 
 	/// <summary>
@@ -452,24 +452,24 @@ public class scene8 : MonoBehaviour {
 	void ans () {
 		
 		if (l == 1) {
-			count1.text = string.Format("" + GameManager.Instance.v, new object[] {});
+			count1.text = string.Format("" + GameManager.Instance.v);
 			GameManager.Instance.p23 = true;
 		}
 		
 		if (l == 2) {
-			count2.text = string.Format("" + GameManager.Instance.v, new object[] {});
+			count2.text = string.Format("" + GameManager.Instance.v);
 		}
 		
 		
 		if (l == 3) {
-			count3.text = string.Format("" + GameManager.Instance.v, new object[] {});
+			count3.text = string.Format("" + GameManager.Instance.v);
 		}
 		
 		if (l == 4) {
 			iTween.ScaleTo(GameObject.Find ("plus"),iTween.Hash("x",1.02f,"y",1.02f,"loopType",iTween.LoopType.loop,"oncomplete","",
 			                                                 "oncompletetarget",gameObject));
 			GameObject.Find ("plus").GetComponent<tk2dButton>().enabled = true;
-			count4.text = string.Format("" + GameManager.Instance.v, new object[] {});
+			count4.text = string.Format("" + GameManager.Instance.v);
 		}
 	}
 }
