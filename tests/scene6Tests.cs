@@ -41,7 +41,7 @@ public class scene6Tests {
 				Assert.Equal(shown.Count > 4 ? 1 : 0, alpha("sh2"));
 				Assert.Equal(shown.Count > 4 ? 0 : 1, alpha("shp2"));
 			}
-			play.run("wait 0.02");
+			play.run("wait " + Engine.step);
 		}
 		Assert.Equal("9 8 7 6 5 4 3 2 1 0", string.Join(" ", shown));
 		Assert.True(GameObject.Find("dor").GetComponent<tk2dButton>().enabled);
