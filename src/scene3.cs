@@ -7,8 +7,8 @@ using UnityEngine;
 /// </summary>
 public class scene3 : MonoBehaviour {
 	/// <summary>
-	/// Guards the level 3 basket check in Update so the exit tweens are started at most once; it is
-	/// set in Start and only ever read afterwards.
+	/// Read by the level 3 basket check in Update; it is set in Start and only ever read afterwards,
+	/// so it is clearing p53 that starts the exit tweens at most once.
 	/// </summary>
 	private bool pg;
 	void Start () {
